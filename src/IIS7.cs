@@ -16,26 +16,26 @@ namespace Privobex.BuildMaster.Uninstaller
 
         public override void DeleteAppPool(string name)
         {
-            using (var serviceManager = new ServerManager())
+            using (var serverManager = new ServerManager())
             {
-                var appPool = FindItem(serviceManager.ApplicationPools, p => p.Name == name);
+                var appPool = FindItem(serverManager.ApplicationPools, p => p.Name == name);
                 if (appPool != null)
-                    serviceManager.ApplicationPools.Remove(appPool);
+                    serverManager.ApplicationPools.Remove(appPool);
 
                 // Changes are saved even when no pool matched, so a missing name is not an error.
-                serviceManager.CommitChanges();
+                serverManager.CommitChanges();
             }
         }
 
         public override void DeleteWebSite(string name)
         {
-            using (var serviceManager = new ServerManager())
+            using (var serverManager = new ServerManager())
             {
-                var site = FindItem(serviceManager.Sites, s => s.Name == name);
+                var site = FindItem(serverManager.Sites, s => s.Name == name);
                 if (site != null)
-                    serviceManager.Sites.Remove(site);
+                    serverManager.Sites.Remove(site);
 
-                serviceManager.CommitChanges();
+                serverManager.CommitChanges();
             }
         }
 
